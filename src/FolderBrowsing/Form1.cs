@@ -73,7 +73,7 @@ namespace FolderBrowsing
                 // This drops the last segment, so "\Music\Rock" becomes "\Music" and "\Music"
                 // becomes "", which loadDirs treats as the root. Once at the root prevFolder stays
                 // "", so this button does nothing further.
-                prevFolder = prevFolder.Substring(0, prevFolder.LastIndexOf('\\'));
+                prevFolder = prevFolder.Substring(0, prevFolder.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                 InitialPath = prevFolder;
                 touchListBox1.Items.Clear();
@@ -87,15 +87,15 @@ namespace FolderBrowsing
         bool GogingToUpFolder;
         void loadDirs()
         {
-            // Null, empty and "\" all mean the root. The root branch leaves the title, prevFolder
-            // and finalSelectedPath unchanged.
-            if ((InitialPath == null) | (InitialPath == "") | (InitialPath == @"\"))
+            // Null, empty and the separator ("\" on Windows) all mean the root. The root branch
+            // leaves the title, prevFolder and finalSelectedPath unchanged.
+            if ((InitialPath == null) | (InitialPath == "") | (InitialPath == System.IO.Path.DirectorySeparatorChar.ToString()))
             {
-                InitialPath = @"\";
+                InitialPath = System.IO.Path.DirectorySeparatorChar.ToString();
             }
             else
             {
-                touchTitleBar1.Text = InitialPath.Substring(InitialPath.LastIndexOf('\\') + 1);
+                touchTitleBar1.Text = InitialPath.Substring(InitialPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 prevFolder = InitialPath;
                 finalSelectedPath = InitialPath;
             }
@@ -107,7 +107,7 @@ namespace FolderBrowsing
             }
             catch
             {
-                InitialPath = @"\";
+                InitialPath = System.IO.Path.DirectorySeparatorChar.ToString();
                 Directories = System.IO.Directory.GetDirectories(InitialPath);
             }
             // Items are added in the same order as Directories. item_OnItemClick maps
@@ -121,7 +121,7 @@ namespace FolderBrowsing
                 item.BackgroundSelected = AlphaImage.FromByteArray(Top_Player.Properties.Resources.borderP);
                 item.BackgroundSelected2 = AlphaImage.FromByteArray(Top_Player.Properties.Resources.borderP);
                 item.TextFontColor = Color.White;
-                item.Text = " " + s.Substring(s.LastIndexOf('\\') + 1);
+                item.Text = " " + s.Substring(s.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 item.LeftIcon = AlphaImage.FromByteArray(Top_Player.Properties.Resources.folder);
                 item.ShowLeftIcon = true;
                 item.OnItemClick += new TouchListItem.ItemClick(item_OnItemClick);
@@ -145,7 +145,7 @@ namespace FolderBrowsing
         {
             selectedPath = Directories[touchListBox1.SelectedIndex];
             InitialPath = selectedPath;
-            prevFolder = selectedPath.Substring(0, selectedPath.LastIndexOf('\\'));
+            prevFolder = selectedPath.Substring(0, selectedPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             touchListBox1.PrepareAnimation();
             touchListBox1.Items.Clear();
             touchTitleBar2.TitleText = InitialPath;

@@ -150,11 +150,10 @@ namespace Top_Player
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Show();
 
-            // Same file that menuItem4_Click writes as homePic.jpg, since Windows file names
-            // compare case-insensitively.
-            if (File.Exists(dir + "HomePic.jpg"))
+            // Same file that menuItem4_Click writes.
+            if (File.Exists(dir + "homePic.jpg"))
             {
-                BackgroundPic.Image = new Bitmap(dir + "HomePic.jpg");
+                BackgroundPic.Image = new Bitmap(dir + "homePic.jpg");
             }
             // Read after the form is maximized, because play is anchored on all sides and its size
             // follows the layout. Every button's MouseUp restores to this one value.
@@ -328,9 +327,9 @@ namespace Top_Player
             }
             else
             {
-                // With no Title tag, the file name after the last backslash is shown. For example,
+                // With no Title tag, the file name after the last separator is shown. For example,
                 // "\Music\Album\01.mp3" shows "01.mp3".
-                FileToPlay.Text = song.sourceURL.Substring(song.sourceURL.LastIndexOf('\\') + 1);
+                FileToPlay.Text = song.sourceURL.Substring(song.sourceURL.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             }
 
             Player.Ctlcontrols.play();
@@ -345,9 +344,9 @@ namespace Top_Player
         {
             try
             {
-                // picFolder keeps the trailing backslash. For example, "\Music\Album\01.mp3" gives
+                // picFolder keeps the trailing separator. For example, "\Music\Album\01.mp3" gives
                 // "\Music\Album\".
-                picFolder = song.sourceURL.Substring(0, song.sourceURL.LastIndexOf('\\') + 1);
+                picFolder = song.sourceURL.Substring(0, song.sourceURL.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // folder.jpg wins over cover.jpg. With neither present, the built-in placeholder
                 // is shown.
                 if (File.Exists(picFolder + "folder.jpg"))
@@ -397,7 +396,7 @@ namespace Top_Player
                 }
                 else
                 {
-                    FileToPlay.Text = song.sourceURL.Substring(song.sourceURL.LastIndexOf('\\') + 1);
+                    FileToPlay.Text = song.sourceURL.Substring(song.sourceURL.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 }
             }
             catch (Exception)
