@@ -29,6 +29,7 @@ namespace Top_Player {
 
 		private void FloatingForm_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
 			workerThreadDone = true;
+			Closing -= FloatingForm_Closing;
 			Application.Exit();
 		}
 

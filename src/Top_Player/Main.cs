@@ -44,10 +44,10 @@ namespace Top_Player
         List<String> songs = new List<String>();
         ArrayList files = new ArrayList();
         /// <summary>
-        /// Folder of the running assembly with a trailing backslash. The home picture and the
+        /// Folder of the running assembly with a trailing separator. The home picture and the
         /// last-folder file are kept here.
         /// </summary>
-        string dir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) +@"\";
+        string dir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
 
         public Main()
         {

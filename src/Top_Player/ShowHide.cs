@@ -12,6 +12,7 @@ namespace Top_Player {
 		}
 		
 		private void FloatingForm_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
+			Closing -= FloatingForm_Closing;
 			Application.Exit();
 		}
 

@@ -159,6 +159,7 @@ namespace Top_Player
         private void Small_Closing(object sender, CancelEventArgs e)
         {
             workerThreadDone = true;
+            this.Closing -= this.Small_Closing;
             Application.Exit();
         }
 

@@ -1,32 +1,63 @@
-using System.Windows.Forms;
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using mirabyte.Mobile.TouchControls2;
 using Xunit;
+using static Top_Player.Tests.RunningProgram;
 
 namespace Top_Player.Tests
 {
+    /// <summary>
+    /// The jobs that need a start of their own, or end the program.
+    /// </summary>
     public class StartUpTests
     {
         [Fact]
-        public void SplashShowsWhileLoadingThenMainOpensMaximizedWithItsMenu()
+        public void TheSavedFolderAndHomePictureComeBackAtTheNextStart()
         {
-            using (RunningProgram program = new RunningProgram())
+            string folder = Music.Folder("Saved");
+            Directory.CreateDirectory(Path.Combine(folder, "Inside"));
+            using (BinaryWriter saved = new BinaryWriter(File.Create(Saved("TPlastFolder.tp")), Encoding.UTF8))
+                saved.Write(folder);
+            Music.Picture(Path.GetDirectoryName(Saved("homePic.jpg")), "homePic.jpg", Color.Green, 6, 3);
+            try
             {
-                Assert.True(program.SplashSeen);
-                Assert.True(program.Get(() => program.Main.Visible));
-                // The window manager has made it as wide as the screen.
-                RunningProgram.Wait(() => program.Get(() => program.Main.Width) >= Screen.PrimaryScreen.Bounds.Width ? "maximized" : null, 10);
-                Menu menu = program.Get<Menu>(() => program.Main.Menu);
-                Assert.Equal(new[] { "Menu", "Exit" }, new[] { menu.MenuItems[0].Text, menu.MenuItems[1].Text });
-                Assert.Equal(new[] { "Open Music Folder", "Change Image", "About" },
-                    new[] { menu.MenuItems[0].MenuItems[0].Text, menu.MenuItems[0].MenuItems[1].Text, menu.MenuItems[0].MenuItems[2].Text });
+                using (RunningProgram program = new RunningProgram())
+                {
+                    Main main = program.Main;
+                    Assert.Equal(new Size(6, 3), program.Get(() => main.BackgroundPic.Image.Size));
+                    program.Do(() => main.Menu.MenuItems[0].MenuItems[0].PerformClick());
+                    TouchListBox list = Field<TouchListBox>(main.openFolder, "touchListBox1");
+                    Assert.Equal(new[] { "Inside" }, program.Get(() => list.Items.Cast<TouchListDefaultItem>().Select(i => i.Text.Trim()).ToArray()));
+                }
+            }
+            finally
+            {
+                File.Delete(Saved("homePic.jpg"));
             }
         }
 
         [Fact]
-        public void ExitEndsTheProgram()
+        public void ExitEndsTheProgramAlsoWithACompactViewOpenedBefore()
         {
             using (RunningProgram program = new RunningProgram())
             {
-                program.Main.BeginInvoke(new System.Action(() => program.Get<Menu>(() => program.Main.Menu).MenuItems[1].PerformClick()));
+                program.Do(() => Click(Field<System.Windows.Forms.PictureBox>(program.Main, "LargePic")));
+                program.Do(() => Field<System.Windows.Forms.Button>(program.Main.l, "BackButton").PerformClick());
+                program.Start(() => program.Main.Menu.MenuItems[1].PerformClick());
+                Assert.True(program.Ended(10));
+            }
+        }
+
+        [Fact]
+        public void ClosingACompactViewEndsTheProgram()
+        {
+            using (RunningProgram program = new RunningProgram())
+            {
+                program.Do(() => Click(Field<System.Windows.Forms.PictureBox>(program.Main, "MiniPic")));
+                program.Start(() => program.Main.s.Close());
                 Assert.True(program.Ended(10));
             }
         }
