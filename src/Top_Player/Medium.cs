@@ -208,6 +208,7 @@ namespace Top_Player
         {
             workerThreadDone = true;
             // Closing this form ends the whole application, not just the strip.
+            // Application.Exit raises Closing on this form again.
             this.Closing -= this.Small_Closing;
             Application.Exit();
         }

@@ -12,6 +12,7 @@ namespace Top_Player {
 		}
 		
 		private void FloatingForm_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
+			// Application.Exit raises Closing on this form again.
 			Closing -= FloatingForm_Closing;
 			Application.Exit();
 		}

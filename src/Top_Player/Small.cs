@@ -159,6 +159,7 @@ namespace Top_Player
         private void Small_Closing(object sender, CancelEventArgs e)
         {
             workerThreadDone = true;
+            // Application.Exit raises Closing on this form again.
             this.Closing -= this.Small_Closing;
             Application.Exit();
         }

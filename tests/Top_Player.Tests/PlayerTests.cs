@@ -87,6 +87,23 @@ namespace Top_Player.Tests
         }
 
         [Fact]
+        public void BrowserGoesUpFromATopFolderToTheRoot()
+        {
+            // The temporary folder is a folder of the root here: /tmp.
+            string top = Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
+            string[] root = Directory.GetDirectories(Path.GetPathRoot(top)).Select(Path.GetFileName).ToArray();
+            program.Do(() =>
+            {
+                Form1 browser = new Form1(main);
+                browser.InitialPath = top;
+                browser.Visible = true;
+                Tap(Field<TouchTitleBar>(browser, "touchTitleBar1"), 5, 5);
+                Assert.Equal(root, Field<TouchListBox>(browser, "touchListBox1").Items.Cast<TouchListDefaultItem>().Select(i => i.Text.Trim()));
+                browser.Close();
+            });
+        }
+
+        [Fact]
         public void LoadingAFolderSavesItAndShowsTagsFileNameAndFolderArt()
         {
             string folder = Music.Folder("Album");
