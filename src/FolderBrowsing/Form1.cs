@@ -226,6 +226,7 @@ namespace FolderBrowsing
             this.Controls.Add(this.touchTitleBar1);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "Form1";
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "Top Player";
             this.Load += new EventHandler(this.Form1_Load);
             this.ResumeLayout(false);

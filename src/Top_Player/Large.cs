@@ -255,7 +255,7 @@ namespace Top_Player
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.AutoScroll = true;
+            this.AutoScroll = false;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(240, 150);
             this.Controls.Add(this.panel1);
@@ -272,6 +272,7 @@ namespace Top_Player
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.Name = "Large";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Top Player";
             this.Load += new System.EventHandler(this.Small_Load);
             this.Activated += new System.EventHandler(this.Large_Activated);

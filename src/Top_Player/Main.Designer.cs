@@ -374,6 +374,7 @@ namespace Top_Player
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Menu = this.mainMenu1;
             this.Name = "Main";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Top Player";
             this.Load += new System.EventHandler(this.Main_Load);
             this.panel10.ResumeLayout(false);

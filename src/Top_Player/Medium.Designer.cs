@@ -180,6 +180,7 @@ namespace Top_Player
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Medium";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Top Palyer";
             this.Load += new System.EventHandler(this.Small_Load);
             this.Activated += new System.EventHandler(this.Medium_Activated);

@@ -275,6 +275,7 @@ namespace Top_Player
             this.FormBorderStyle = FormBorderStyle.None;
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "Small";
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "Top Palyer";
             this.Load += new EventHandler(this.Small_Load);
             this.Activated += new EventHandler(this.Small_Activated);

@@ -40,6 +40,21 @@ namespace Top_Player.Tests
             return program.Get(() => main.FileToPlay.Text);
         }
 
+        static IEnumerable<Control> Inside(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => Inside(c).Concat(new[] { c }));
+        }
+
+        /// <summary>
+        /// Whether the window stands at the screen's top-left with these controls inside its
+        /// visible client area, where a tap reaches them.
+        /// </summary>
+        bool Reachable(Form window, IEnumerable<Control> controls)
+        {
+            return program.Get(() => window.Location == Point.Empty
+                && controls.All(c => window.ClientRectangle.Contains(window.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)))));
+        }
+
         [Fact]
         public void SplashShowsWhileLoadingThenMainOpensMaximizedWithItsMenu()
         {
@@ -67,6 +82,7 @@ namespace Top_Player.Tests
                 main.Menu.MenuItems[0].MenuItems[0].PerformClick();
             });
             Assert.True(program.Get(() => browser.Visible));
+            Assert.True(Reachable(browser, new Control[] { top, bottom }));
             Assert.Equal(new[] { "Rock" }, rows());
 
             program.Do(() => Tap(list, 10, 10));
@@ -248,6 +264,7 @@ namespace Top_Player.Tests
                 Form view = Open(picture);
                 Func<string> mirrored = () => program.Get(() => Field<Label>(view, "FileToPlay").Text);
                 Assert.True(program.Get(() => view.Visible && !main.Visible), picture);
+                Assert.True(Reachable(view, Inside(view).Where(c => c is Button || c is PictureBox)), picture);
                 Assert.Equal(titles[current], mirrored());
 
                 program.Do(() => Click(Field<PictureBox>(view, "skipnext")));
@@ -266,6 +283,7 @@ namespace Top_Player.Tests
                 Back(view);
                 Assert.True(Field<bool>(view, "workerThreadDone"));
                 Assert.True(program.Get(() => main.Visible && !view.Visible), picture);
+                Assert.True(Reachable(main, Inside(main)), picture);
             }
         }
 
