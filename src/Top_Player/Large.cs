@@ -164,7 +164,7 @@ namespace Top_Player
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox1.Click += new System.EventHandler(this.play_Click);
             this.pictureBox1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.play_MouseDown);
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.play_MouseDown);
+            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.play_MouseUp);
             // 
             // stop
             // 
@@ -400,14 +400,14 @@ namespace Top_Player
 
         private void play_MouseDown(object sender, MouseEventArgs e)
         {
-            this.play.Height = defaultBtnHL / 5 * 4;
-            this.play.Width = defaultBtnHL / 5 * 4;
+            this.pictureBox1.Height = defaultBtnHL / 5 * 4;
+            this.pictureBox1.Width = defaultBtnHL / 5 * 4;
         }
 
         private void play_MouseUp(object sender, MouseEventArgs e)
         {
-            this.play.Width = defaultBtnHL;
-            this.play.Height = defaultBtnHL;
+            this.pictureBox1.Width = defaultBtnHL;
+            this.pictureBox1.Height = defaultBtnHL;
         }
 
         private void stop_MouseDown(object sender, MouseEventArgs e)

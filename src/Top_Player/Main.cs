@@ -196,14 +196,15 @@ namespace Top_Player
             {
                 try
                 {
+                    // The image is loaded from the picked file, not from the copy, and before the
+                    // old copy is touched, so a file that fails to load leaves it as it was.
+                    BackgroundPic.Image = new Bitmap(of.Filename);
                     // File.Copy without overwrite throws when the target exists, so the old copy
                     // is removed first.
                     if(File.Exists(dir + "homePic.jpg"))
                         File.Delete(dir + "homePic.jpg");
 
                     File.Copy(of.Filename, dir + "homePic.jpg");
-                    // The image is loaded from the picked file, not from the copy.
-                    BackgroundPic.Image = new Bitmap(of.Filename);
                 }
                 catch 
                 {

@@ -47,12 +47,20 @@ namespace Top_Player.Tests
 
         /// <summary>
         /// Whether the window stands at the screen's top-left with these controls inside its
-        /// visible client area, where a tap reaches them.
+        /// visible client area, where a tap reaches them. The window manager and Mono's layout
+        /// may settle a moment after the window is shown, so this waits up to five seconds.
         /// </summary>
         bool Reachable(Form window, IEnumerable<Control> controls)
         {
-            return program.Get(() => window.Location == Point.Empty
-                && controls.All(c => window.ClientRectangle.Contains(window.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)))));
+            try
+            {
+                return Wait(() => program.Get(() => window.Location == Point.Empty
+                    && controls.All(c => window.ClientRectangle.Contains(window.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))))) ? window : null, 5) != null;
+            }
+            catch (TimeoutException)
+            {
+                return false;
+            }
         }
 
         [Fact]
@@ -271,6 +279,8 @@ namespace Top_Player.Tests
                 current++;
                 Assert.Equal(titles[current], Shown());
                 Assert.Equal(titles[current], mirrored());
+                if (picture == "LargePic")
+                    PlayShrinksWhilePressedAndLeavesForwardTenFree(view);
 
                 Button top = Field<Button>(view, "TopOrNot");
                 program.Do(() => top.PerformClick());
@@ -285,6 +295,21 @@ namespace Top_Player.Tests
                 Assert.True(program.Get(() => main.Visible && !view.Visible), picture);
                 Assert.True(Reachable(main, Inside(main)), picture);
             }
+        }
+
+        void PlayShrinksWhilePressedAndLeavesForwardTenFree(Form large)
+        {
+            PictureBox play = Field<PictureBox>(large, "pictureBox1"), skip10 = Field<PictureBox>(large, "skip10");
+            int rest = Field<int>(large, "defaultBtnHL");
+            program.Do(() => Press(play, 1, 1));
+            // Mono may lay the row out again after a size change, so each size is waited for.
+            Wait(() => program.Get(() => play.Size) == new Size(rest / 5 * 4, rest / 5 * 4) ? "pressed" : null, 5);
+            program.Do(() => Release(play, 1, 1));
+            Wait(() => program.Get(() => play.Size) == new Size(rest, rest) ? "released" : null, 5);
+            // Only forward ten and its row lie under its centre, so a tap there reaches it.
+            Point centre = program.Get(() => skip10.PointToScreen(new Point(skip10.Width / 2, skip10.Height / 2)));
+            Assert.Equal(new Control[] { skip10, skip10.Parent }, program.Get(() => Inside(large)
+                .Where(c => c.Visible && c.RectangleToScreen(c.ClientRectangle).Contains(centre)).ToArray()));
         }
 
         [Fact]
@@ -342,6 +367,7 @@ namespace Top_Player.Tests
                 Assert.Equal("could not update image", DismissMessage());
                 program.Finish(changing);
                 Assert.Equal(new Size(6, 3), program.Get(() => main.BackgroundPic.Image.Size));
+                Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(Saved("homePic.jpg")));
             }
             finally
             {
