@@ -102,12 +102,15 @@ namespace FolderBrowsing
             Directories = null;
             try
             {
-                // If the folder cannot be listed, the root listing is shown instead.
+                // If the folder cannot be listed, the root listing is shown instead, with Up and the
+                // bottom bar as at the root.
                 Directories = System.IO.Directory.GetDirectories(InitialPath);
             }
             catch
             {
                 InitialPath = System.IO.Path.DirectorySeparatorChar.ToString();
+                prevFolder = "";
+                touchTitleBar2.TitleText = "";
                 Directories = System.IO.Directory.GetDirectories(InitialPath);
             }
             // Items are added in the same order as Directories. item_OnItemClick maps

@@ -21,7 +21,7 @@ namespace Top_Player {
 			workerThreadDone = false;
 			OnTop = false;
 			ThreadStart showForm = new ThreadStart(showThisForm);
-			Thread myThread = new Thread(showForm);
+			myThread = new Thread(showForm);
 			myThread.Start();
 			Refresh();
 			TopOrNot.Text = "Top";
@@ -38,7 +38,7 @@ namespace Top_Player {
 			BackgroundPic.Image = m_parent.BackgroundPic.Image;
 			workerThreadDone = false;
 			ThreadStart showForm = new ThreadStart(showThisForm);
-			Thread myThread = new Thread(showForm);
+			myThread = new Thread(showForm);
 			myThread.Start();
 			// Every button is restored to play's height, so all must share that size.
 			defaultBtnHL = play.Height;
@@ -46,11 +46,11 @@ namespace Top_Player {
 		}
 
 		/// <summary>
-		/// Re-shows and repaints the form every 500 ms until workerThreadDone is set; a stop takes
-		/// effect within one sleep.
+		/// Re-shows and repaints the form every 500 ms until workerThreadDone is set or a newer loop
+		/// takes its place in myThread; a stop takes effect within one sleep.
 		/// </summary>
 		private void showThisForm() {
-			while( !workerThreadDone ) {
+			while( !workerThreadDone && myThread == Thread.CurrentThread ) {
 				updateForm();
 				Thread.Sleep(500);
 			}
@@ -67,6 +67,8 @@ namespace Top_Player {
 				BeginInvoke(sForm);
 				return;
 			}
+			if( workerThreadDone )
+				return;
 			Show();
 			Refresh();
 		}
@@ -81,7 +83,8 @@ namespace Top_Player {
 				if( control is Label ) {
 					Label l = (Label)control;
 					l.Visible = false;
-					e.Graphics.DrawString(l.Text, l.Font, new SolidBrush(l.ForeColor), l.Left - BackgroundPic.Left, l.Top - BackgroundPic.Top);
+					using( SolidBrush brush = new SolidBrush(l.ForeColor) )
+						e.Graphics.DrawString(l.Text, l.Font, brush, l.Left - BackgroundPic.Left, l.Top - BackgroundPic.Top);
 				}
 			}
 		}
@@ -217,7 +220,7 @@ namespace Top_Player {
 				workerThreadDone = false;
 				OnTop = false;
 				ThreadStart showForm = new ThreadStart(showThisForm);
-				Thread myThread = new Thread(showForm);
+				myThread = new Thread(showForm);
 				myThread.Start();
 				Refresh();
 				TopOrNot.Text = "Top";

@@ -305,8 +305,8 @@ namespace Top_Player
             {
                 workerThreadDone = false;
                 OnTop = false;
-                Thread workerThread = new Thread(showThisForm);
-                workerThread.Start();
+                myThread = new Thread(showThisForm);
+                myThread.Start();
                 this.Refresh();
                 this.TopOrNot.Text = "Top";
             }
@@ -316,8 +316,8 @@ namespace Top_Player
         {
             BackgroundPic.Image = m_parent.BackgroundPic.Image;
             workerThreadDone = false;
-            Thread workerThread = new Thread(showThisForm);
-            workerThread.Start();
+            myThread = new Thread(showThisForm);
+            myThread.Start();
             // The press size is taken from the 40-pixel skip button: 40 / 5 * 4 = 32. The division
             // runs first, so a 42-pixel height would also give 32.
             defaultBtnHL = skip.Height;
@@ -347,19 +347,20 @@ namespace Top_Player
         {
             workerThreadDone = false;
             OnTop = false;
-            Thread workerThread = new Thread(showThisForm);
-            workerThread.Start();
+            myThread = new Thread(showThisForm);
+            myThread.Start();
             this.Refresh();
             this.TopOrNot.Text = "Top";
         }
 
         /// <summary>
         /// Runs on a worker thread and every 500 ms asks the UI thread to show and repaint the
-        /// form, so it keeps coming back to the front. It exits only once workerThreadDone is true.
+        /// form, so it keeps coming back to the front. It exits once workerThreadDone is true or a
+        /// newer loop has taken its place in myThread.
         /// </summary>
         private void showThisForm()
         {
-            while (!workerThreadDone)
+            while (!workerThreadDone && myThread == Thread.CurrentThread)
             {
                 this.updateForm();
                 System.Threading.Thread.Sleep(500);
@@ -370,7 +371,8 @@ namespace Top_Player
 
         /// <summary>
         /// BeginInvoke sends the call back to the UI thread without blocking the worker. The UI
-        /// thread then takes the else branch.
+        /// thread then takes the else branch, which shows nothing once Back, Hide or Off has set
+        /// workerThreadDone.
         /// </summary>
         private void updateForm()
         {
@@ -379,7 +381,7 @@ namespace Top_Player
                 Setform cb = new Setform(updateForm);
                 this.BeginInvoke(cb);
             }
-            else
+            else if (!workerThreadDone)
             {
                 Show();
                 this.Refresh();
@@ -493,7 +495,8 @@ namespace Top_Player
                 {
                     Label lbl = (Label)ctrl;
                     lbl.Visible = false;
-                    e.Graphics.DrawString(lbl.Text, lbl.Font, new SolidBrush(lbl.ForeColor), lbl.Left - BackgroundPic.Left, lbl.Top - BackgroundPic.Top);
+                    using (SolidBrush brush = new SolidBrush(lbl.ForeColor))
+                        e.Graphics.DrawString(lbl.Text, lbl.Font, brush, lbl.Left - BackgroundPic.Left, lbl.Top - BackgroundPic.Top);
                 }
             }
         }

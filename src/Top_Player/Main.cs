@@ -150,10 +150,11 @@ namespace Top_Player
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Show();
 
-            // Same file that menuItem4_Click writes.
+            // Same file that menuItem4_Click writes. The picture is read from the file's bytes, so
+            // the file is not held open and menuItem4_Click can replace it.
             if (File.Exists(dir + "homePic.jpg"))
             {
-                BackgroundPic.Image = new Bitmap(dir + "homePic.jpg");
+                BackgroundPic.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(dir + "homePic.jpg")));
             }
             // Read after the form is maximized, because play is anchored on all sides and its size
             // follows the layout. Every button's MouseUp restores to this one value.
@@ -162,14 +163,14 @@ namespace Top_Player
             
             if (File.Exists(dir + @"TPlastFolder.tp"))
             {
-                StreamReader strm = new StreamReader(dir + @"TPlastFolder.tp");
-                string tmpSave = strm.ReadToEnd();
+                BinaryReader strm = new BinaryReader(File.OpenRead(dir + @"TPlastFolder.tp"), System.Text.Encoding.UTF8);
+                string tmpSave = strm.ReadString();
                 strm.Close();
 
-                // Substring(1) drops the length prefix that BinaryWriter.Write(string) puts before
-                // the path when it saves the path in NotVisibleFolderLabel_TextChanged. That
-                // prefix is one byte only while the UTF-8 path is shorter than 128 bytes.
-                savedPath = tmpSave.Substring(1);
+                // ReadString reads the length prefix that BinaryWriter.Write(string) puts before the
+                // path when it saves the path in NotVisibleFolderLabel_TextChanged, one byte below
+                // 128 UTF-8 bytes and two from there, and returns the path alone.
+                savedPath = tmpSave;
                 InitialPath = savedPath;
             }
         }
@@ -231,7 +232,8 @@ namespace Top_Player
                 {
                     Label lbl = (Label)ctrl;
                     lbl.Visible = false;
-                    e.Graphics.DrawString(lbl.Text, lbl.Font, new SolidBrush(lbl.ForeColor), lbl.Left - BackgroundPic.Left, lbl.Top - BackgroundPic.Top);
+                    using (SolidBrush brush = new SolidBrush(lbl.ForeColor))
+                        e.Graphics.DrawString(lbl.Text, lbl.Font, brush, lbl.Left - BackgroundPic.Left, lbl.Top - BackgroundPic.Top);
                 }
             }
         }
@@ -335,6 +337,7 @@ namespace Top_Player
 
             Player.Ctlcontrols.play();
             loadPicArt();
+            Player.CurrentItemChange-=new AxWMPLib._WMPOCXEvents_CurrentItemChangeEventHandler(Player_CurrentItemChange);
             Player.CurrentItemChange+=new AxWMPLib._WMPOCXEvents_CurrentItemChangeEventHandler(Player_CurrentItemChange);
         }
         public string picArt;public string picFolder;
@@ -349,16 +352,16 @@ namespace Top_Player
                 // "\Music\Album\".
                 picFolder = song.sourceURL.Substring(0, song.sourceURL.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 // folder.jpg wins over cover.jpg. With neither present, the built-in placeholder
-                // is shown.
+                // is shown. A picture is read from its bytes, so its file is not held open.
                 if (File.Exists(picFolder + "folder.jpg"))
                 {
                     picArt = (picFolder + "folder.jpg");
-                    musicArt.Image = new Bitmap(picArt);
+                    musicArt.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(picArt)));
                 }
                 else if (File.Exists(picFolder + "cover.jpg"))
                 {
                     picArt = (picFolder + "cover.jpg");
-                    musicArt.Image = new Bitmap(picArt);
+                    musicArt.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(picArt)));
                 }
                 else
                 {

@@ -46,7 +46,7 @@ namespace Top_Player
                 OnTop = false;
                 
                 // Do work
-                Thread myThread = new Thread(showThisForm);
+                myThread = new Thread(showThisForm);
                 myThread.Start();
                 this.Refresh(); // Update display
                 TopOrNot.Text = "Top";
@@ -61,7 +61,7 @@ namespace Top_Player
                 workerThreadDone = false;
 
                 // Do work
-                Thread myThread = new Thread(showThisForm);
+                myThread = new Thread(showThisForm);
                 myThread.Start();
 
                 // The button size at rest, 25 at the designed size. The press handlers shrink the
@@ -90,7 +90,7 @@ namespace Top_Player
             OnTop = false;
 
             // Do work
-            Thread myThread = new Thread(showThisForm);
+            myThread = new Thread(showThisForm);
             myThread.Start();
 
             this.Refresh(); // Update display
@@ -99,11 +99,11 @@ namespace Top_Player
 
         /// <summary>
         /// Keeps the form on top by showing and refreshing it every 500 ms until workerThreadDone
-        /// is set.
+        /// is set or a newer loop takes its place in myThread.
         /// </summary>
         private void showThisForm()
         {
-            while (!workerThreadDone)
+            while (!workerThreadDone && myThread == Thread.CurrentThread)
             {
                 updateForm();
                 Thread.Sleep(500);
@@ -122,7 +122,7 @@ namespace Top_Player
                 // InvokeRequired is false.
                 this.BeginInvoke(d);
             }
-            else
+            else if (!workerThreadDone)
             {
                
                    this.Show();
@@ -234,7 +234,8 @@ namespace Top_Player
                 {
                     Label l = (Label)c;
                     l.Visible = false;
-                    e.Graphics.DrawString(l.Text, l.Font, new SolidBrush(l.ForeColor), l.Left - BackgroundPic.Left, l.Top - BackgroundPic.Top);
+                    using (SolidBrush brush = new SolidBrush(l.ForeColor))
+                        e.Graphics.DrawString(l.Text, l.Font, brush, l.Left - BackgroundPic.Left, l.Top - BackgroundPic.Top);
                 }
             }
         }

@@ -86,12 +86,13 @@ namespace Top_Player
         }
 
         /// <summary>
-        /// Worker loop that re-shows the form every 500 ms until workerThreadDone is set, which
-        /// keeps the strip raised. A stop request takes effect within one sleep.
+        /// Worker loop that keeps the strip raised by re-showing the form every 500 ms, until
+        /// workerThreadDone is set or a newer loop takes its place in myThread. A stop request
+        /// takes effect within one sleep.
         /// </summary>
         private void showThisForm()
         {
-            while (!workerThreadDone)
+            while (!workerThreadDone && myThread == Thread.CurrentThread)
             {
                 updateForm();
                 Thread.Sleep(500);
@@ -108,7 +109,7 @@ namespace Top_Player
                 Setform myupdateForm = new Setform(updateForm);
                 this.BeginInvoke(myupdateForm);
             }
-            else
+            else if (!workerThreadDone)
             {
                 this.Show();
                 this.Refresh();

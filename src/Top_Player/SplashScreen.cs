@@ -15,6 +15,7 @@ namespace Top_Player
             // Starting the process with a URL opens the page in the device's browser.
             processToLoad.StartInfo.FileName = "http://player-site.example/";
             processToLoad.Start();
+            processToLoad.Dispose();
         }
     }
 }
