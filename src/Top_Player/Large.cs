@@ -89,7 +89,7 @@ namespace Top_Player
             this.BackButton.Size = new System.Drawing.Size(47, 20);
             this.BackButton.TabIndex = 43;
             this.BackButton.Text = "Back";
-            this.BackButton.Click += new System.EventHandler(this.BackButton_Click_1);
+            this.BackButton.Click += new System.EventHandler(this.BackButton_Click);
             // 
             // TopOrNot
             // 
@@ -274,9 +274,9 @@ namespace Top_Player
             this.Name = "Large";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Top Player";
-            this.Load += new System.EventHandler(this.Small_Load);
+            this.Load += new System.EventHandler(this.Large_Load);
             this.Activated += new System.EventHandler(this.Large_Activated);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Small_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.Large_Closing);
             this.panel10.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -312,7 +312,7 @@ namespace Top_Player
             }
         }
 
-        private void Small_Load(object sender, EventArgs e)
+        private void Large_Load(object sender, EventArgs e)
         {
             BackgroundPic.Image = m_parent.BackgroundPic.Image;
             workerThreadDone = false;
@@ -464,18 +464,18 @@ namespace Top_Player
         /// <summary>
         /// Stops the loop, then exits the whole application, not only this form.
         /// </summary>
-        private void Small_Closing(object sender, CancelEventArgs e)
+        private void Large_Closing(object sender, CancelEventArgs e)
         {
             workerThreadDone = true;
             // Application.Exit raises Closing on this form again.
-            this.Closing -= this.Small_Closing;
+            this.Closing -= this.Large_Closing;
             Application.Exit();
         }
 
         /// <summary>
         /// The loop is stopped before hiding, or it would show this form again within 500 ms.
         /// </summary>
-        private void BackButton_Click_1(object sender, EventArgs e)
+        private void BackButton_Click(object sender, EventArgs e)
         {
             workerThreadDone = true;
             this.Visible = false;

@@ -93,7 +93,7 @@ namespace Top_Player
             // OpenMusicFolderMenu
             // 
             this.OpenMusicFolderMenu.Text = "Open Music Folder";
-            this.OpenMusicFolderMenu.Click += new System.EventHandler(this.menuItem5_Click);
+            this.OpenMusicFolderMenu.Click += new System.EventHandler(this.OpenMusicFolderMenu_Click);
             // 
             // menuItem4
             // 
@@ -103,7 +103,7 @@ namespace Top_Player
             // menuItem2
             // 
             this.menuItem2.Text = "Exit";
-            this.menuItem2.Click += new System.EventHandler(this.menuItem3_Click);
+            this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
             // 
             // panel10
             // 
@@ -345,12 +345,12 @@ namespace Top_Player
             this.BackgroundPic.Name = "BackgroundPic";
             this.BackgroundPic.Size = new System.Drawing.Size(240, 94);
             this.BackgroundPic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.BackgroundPic.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint_1);
+            this.BackgroundPic.Paint += new System.Windows.Forms.PaintEventHandler(this.BackgroundPic_Paint);
             // 
             // menuItem3
             // 
             this.menuItem3.Text = "About";
-            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click_1);
+            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
             // 
             // Main
             // 

@@ -176,11 +176,7 @@ namespace Top_Player
         }
 
 
-        /// <summary>
-        /// This handler is wired to the Exit item (menuItem2). The About item (menuItem3) uses
-        /// menuItem3_Click_1.
-        /// </summary>
-        private void menuItem3_Click(object sender, EventArgs e)
+        private void menuItem2_Click(object sender, EventArgs e)
         {
             this.Close();
             Application.Exit();
@@ -223,7 +219,7 @@ namespace Top_Player
         /// background picture at the same spot. The position is shifted by the picture's own
         /// offset. Labels inside panel2 are not in this.Controls and stay as they are.
         /// </summary>
-        private void pictureBox1_Paint_1(object sender, PaintEventArgs e)
+        private void BackgroundPic_Paint(object sender, PaintEventArgs e)
         {
 
             foreach (Control ctrl in this.Controls)
@@ -239,7 +235,7 @@ namespace Top_Player
         }
 
 
-        private void menuItem5_Click(object sender, EventArgs e)
+        private void OpenMusicFolderMenu_Click(object sender, EventArgs e)
         {
 
             // Form1 is given the last saved folder only when it has no path of its own.
@@ -634,10 +630,7 @@ namespace Top_Player
             }
         }
 
-        /// <summary>
-        /// Wired to the About item (menuItem3).
-        /// </summary>
-        private void menuItem3_Click_1(object sender, EventArgs e)
+        private void menuItem3_Click(object sender, EventArgs e)
         {
             ProcessStartInfo ant = new ProcessStartInfo();
             ant.FileName = "http://about.example/";

@@ -52,7 +52,7 @@ namespace Top_Player
             this.BackButton.Size = new System.Drawing.Size(40, 18);
             this.BackButton.TabIndex = 30;
             this.BackButton.Text = "Back";
-            this.BackButton.Click += new System.EventHandler(this.BackButton_Click_1);
+            this.BackButton.Click += new System.EventHandler(this.BackButton_Click);
             // 
             // FileToPlay
             // 
@@ -182,9 +182,9 @@ namespace Top_Player
             this.Name = "Medium";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Top Palyer";
-            this.Load += new System.EventHandler(this.Small_Load);
+            this.Load += new System.EventHandler(this.Medium_Load);
             this.Activated += new System.EventHandler(this.Medium_Activated);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Small_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.Medium_Closing);
             this.ResumeLayout(false);
 
         }

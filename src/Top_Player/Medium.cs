@@ -53,7 +53,7 @@ namespace Top_Player
             }
         }
 
-        private void Small_Load(object sender, EventArgs e)
+        private void Medium_Load(object sender, EventArgs e)
         {
                 // The parent's background image has to be copied before the loop starts showing
                 // and refreshing the form.
@@ -204,16 +204,16 @@ namespace Top_Player
             UpdateCurrentForm();
         }
 
-        private void Small_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Medium_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             workerThreadDone = true;
             // Closing this form ends the whole application, not just the strip.
             // Application.Exit raises Closing on this form again.
-            this.Closing -= this.Small_Closing;
+            this.Closing -= this.Medium_Closing;
             Application.Exit();
         }
 
-        private void BackButton_Click_1(object sender, EventArgs e)
+        private void BackButton_Click(object sender, EventArgs e)
         {
             // The loop has to stop first, or the next tick's Show would bring the hidden form
             // back.

@@ -42,7 +42,7 @@ namespace Top_Player {
 			Icon = (Icon)resources.GetObject("$this.Icon");
 			Name = "ShowHide";
 			Text = "Top Player";
-			Closing += new System.ComponentModel.CancelEventHandler(FloatingForm_Closing);
+			Closing += new System.ComponentModel.CancelEventHandler(ShowHide_Closing);
 			ResumeLayout(false);
 		}
 	}

@@ -11,9 +11,9 @@ namespace Top_Player {
 			m_parent = main;
 		}
 		
-		private void FloatingForm_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
+		private void ShowHide_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
 			// Application.Exit raises Closing on this form again.
-			Closing -= FloatingForm_Closing;
+			Closing -= ShowHide_Closing;
 			Application.Exit();
 		}
 

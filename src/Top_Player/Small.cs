@@ -165,7 +165,7 @@ namespace Top_Player
             Application.Exit();
         }
 
-        private void BackButton_Click_1(object sender, EventArgs e)
+        private void BackButton_Click(object sender, EventArgs e)
         {
             // Stop the loop before hiding, or the next tick would show the strip again.
             workerThreadDone = true;
@@ -227,7 +227,7 @@ namespace Top_Player
             this.BackButton.Size = new Size(39, 20);
             this.BackButton.TabIndex = 30;
             this.BackButton.Text = "Back";
-            this.BackButton.Click += new EventHandler(this.BackButton_Click_1);
+            this.BackButton.Click += new EventHandler(this.BackButton_Click);
             // 
             // skipnext
             // 
