@@ -78,13 +78,13 @@ namespace FolderBrowsing
                 InitialPath = prevFolder;
                 touchListBox1.Items.Clear();
 
-                GogingToUpFolder = true;
+                GoingToUpFolder = true;
                 loadDirs();
                 touchTitleBar2.TitleText = prevFolder;
             }
         }
 
-        bool GogingToUpFolder;
+        bool GoingToUpFolder;
         void loadDirs()
         {
             // Null, empty and the separator ("\" on Windows) all mean the root. The root branch
@@ -132,10 +132,10 @@ namespace FolderBrowsing
             }
             // Going up redraws without animation, while descending animates bottom to top. The
             // flag covers one load only.
-            if (GogingToUpFolder)
+            if (GoingToUpFolder)
             {
                 touchListBox1.UpdateList();
-                GogingToUpFolder = false;
+                GoingToUpFolder = false;
             }
             else
             {

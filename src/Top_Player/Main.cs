@@ -139,13 +139,13 @@ namespace Top_Player
 
         private void Main_Load(object sender, EventArgs e)
         {
-            AboutTimer bi = new AboutTimer();
-            bi.done = false;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(bi.Display));
+            SplashDisplay splashDisplay = new SplashDisplay();
+            splashDisplay.done = false;
+            ThreadPool.QueueUserWorkItem(new WaitCallback(splashDisplay.Display));
             // The splash runs its own DoEvents loop on a pool thread. Load blocks here for 20
             // seconds, then setting done lets that loop end and close the splash.
             Thread.Sleep(20000);
-            bi.done = true;
+            splashDisplay.done = true;
 
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Show();
@@ -632,15 +632,15 @@ namespace Top_Player
 
         private void menuItem3_Click(object sender, EventArgs e)
         {
-            ProcessStartInfo ant = new ProcessStartInfo();
-            ant.FileName = "http://about.example/";
-            Process.Start(ant);
+            ProcessStartInfo aboutPage = new ProcessStartInfo();
+            aboutPage.FileName = "http://about.example/";
+            Process.Start(aboutPage);
         }
 
         /// <summary>
         /// done is written by the Load thread and polled by Display on a pool thread.
         /// </summary>
-        private sealed class AboutTimer
+        private sealed class SplashDisplay
         {
             public bool done;
 
