@@ -20,8 +20,7 @@ namespace Top_Player {
 		public void restartOnTop() {
 			workerThreadDone = false;
 			OnTop = false;
-			ThreadStart showForm = new ThreadStart(showThisForm);
-			myThread = new Thread(showForm);
+			myThread = new Thread(new ThreadStart(showThisForm));
 			myThread.Start();
 			Refresh();
 			TopOrNot.Text = "Top";
@@ -37,8 +36,7 @@ namespace Top_Player {
 		private void FloatingForm_Load(object sender, EventArgs e) {
 			BackgroundPic.Image = m_parent.BackgroundPic.Image;
 			workerThreadDone = false;
-			ThreadStart showForm = new ThreadStart(showThisForm);
-			myThread = new Thread(showForm);
+			myThread = new Thread(new ThreadStart(showThisForm));
 			myThread.Start();
 			// Every button is restored to play's height, so all must share that size.
 			defaultBtnHL = play.Height;
@@ -63,8 +61,7 @@ namespace Top_Player {
 		private void updateForm() {
 			if( this.InvokeRequired ) {
 				// We're not in the UI thread, so we need to call BeginInvoke
-				Setform sForm = new Setform( updateForm );
-				BeginInvoke(sForm);
+				BeginInvoke(new Setform(updateForm));
 				return;
 			}
 			if( workerThreadDone )
@@ -219,8 +216,7 @@ namespace Top_Player {
 			} else if( OnTop ) {
 				workerThreadDone = false;
 				OnTop = false;
-				ThreadStart showForm = new ThreadStart(showThisForm);
-				myThread = new Thread(showForm);
+				myThread = new Thread(new ThreadStart(showThisForm));
 				myThread.Start();
 				Refresh();
 				TopOrNot.Text = "Top";

@@ -378,8 +378,7 @@ namespace Top_Player
         {
             if (this.InvokeRequired)
             {
-                Setform cb = new Setform(updateForm);
-                this.BeginInvoke(cb);
+                this.BeginInvoke(new Setform(updateForm));
             }
             else if (!workerThreadDone)
             {

@@ -164,13 +164,12 @@ namespace Top_Player
             if (File.Exists(dir + @"TPlastFolder.tp"))
             {
                 BinaryReader strm = new BinaryReader(File.OpenRead(dir + @"TPlastFolder.tp"), System.Text.Encoding.UTF8);
-                string tmpSave = strm.ReadString();
-                strm.Close();
-
                 // ReadString reads the length prefix that BinaryWriter.Write(string) puts before the
                 // path when it saves the path in NotVisibleFolderLabel_TextChanged, one byte below
                 // 128 UTF-8 bytes and two from there, and returns the path alone.
-                savedPath = tmpSave;
+                savedPath = strm.ReadString();
+                strm.Close();
+
                 InitialPath = savedPath;
             }
         }
@@ -307,11 +306,9 @@ namespace Top_Player
                     playlist.clear();
                 }
             }
-            string[] arr = songs.ToArray();
-
-            for (int i = 0; i < arr.Length; i++)
+            for (int i = 0; i < songs.Count; i++)
             {
-                temp = Player.newMedia(arr[i]);
+                temp = Player.newMedia(songs[i]);
                 playlist = Player.currentPlaylist;
                 playlist.appendItem(temp);
             }

@@ -45,10 +45,9 @@ namespace Top_Player
                 workerThreadDone = false;
                 OnTop = false;
                 
-                // Do work
                 myThread = new Thread(showThisForm);
                 myThread.Start();
-                this.Refresh(); // Update display
+                this.Refresh();
                 TopOrNot.Text = "Top";
             }
         }
@@ -60,7 +59,6 @@ namespace Top_Player
                 BackgroundPic.Image = m_parent.BackgroundPic.Image;
                 workerThreadDone = false;
 
-                // Do work
                 myThread = new Thread(showThisForm);
                 myThread.Start();
 
@@ -89,11 +87,10 @@ namespace Top_Player
             workerThreadDone = false;
             OnTop = false;
 
-            // Do work
             myThread = new Thread(showThisForm);
             myThread.Start();
 
-            this.Refresh(); // Update display
+            this.Refresh();
             TopOrNot.Text = "Top";
         }
 
@@ -117,10 +114,9 @@ namespace Top_Player
             // If these threads are different, it returns true.
             if (this.InvokeRequired)
             {
-                Setform d = new Setform(updateForm);
                 // BeginInvoke returns without waiting. The call runs again on the UI thread, where
                 // InvokeRequired is false.
-                this.BeginInvoke(d);
+                this.BeginInvoke(new Setform(updateForm));
             }
             else if (!workerThreadDone)
             {

@@ -106,8 +106,7 @@ namespace Top_Player
             // BeginInvoke does not wait, so the loop never blocks on the UI.
             if (this.InvokeRequired)
             {
-                Setform myupdateForm = new Setform(updateForm);
-                this.BeginInvoke(myupdateForm);
+                this.BeginInvoke(new Setform(updateForm));
             }
             else if (!workerThreadDone)
             {
